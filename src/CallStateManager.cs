@@ -1,0 +1,90 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class CallStateManager : MonoBehaviour
+{
+    public static CallStateManager manager;
+    private bool IsMute;
+    private AndroidJavaObject jc;
+    private static Dictionary<string, int> ci;
+    /// <summary>
+    /// Sets the static instance in the constructor, before Awake runs. The last instance
+    /// constructed wins.
+    /// </summary>
+    public CallStateManager()
+    {
+        CallStateManager.manager = this;
+    }
+
+    private void OnApplicationPause(bool pauseStatus)
+    {
+        this.IsMute = AudioListener.pause;
+        if (pauseStatus)
+        {
+            this.IsMute = AudioListener.pause;
+        }
+        else
+        {
+            AudioListener.pause = this.IsMute;
+        }
+    }
+
+    private void Start()
+    {
+        // Attaches this thread to the JVM before any Java call is made.
+        AndroidJNI.AttachCurrentThread();
+        this.jc = new AndroidJavaClass("com.melvifen.ninjaproject.CallStatusBridge");
+        // The Java side receives this object's name and the callback method name, so renaming
+        // either one stops the callbacks.
+        this.jc.CallStatic("setCallBack", new object[]
+        {
+            base.gameObject.name, 
+            "OnCallStateChange"
+        });
+    }
+
+    /// <summary>
+    /// The state arrives as a string. "1" and "2" pause audio and open the pause screen when a hero
+    /// exists, "0" resumes, and null or any other value is ignored.
+    /// </summary>
+    public void OnCallStateChange(string state)
+    {
+        if (state != null)
+        {
+            if (!(state == "1"))
+            {
+                if (!(state == "2"))
+                {
+                    if (state == "0")
+                    {
+                        Debug.Log("CALL STATE IS : 0");
+                        this.OnApplicationPause(false);
+                    }
+                }
+                else
+                {
+                    Debug.Log("CALL STATE IS : 2");
+                    this.OnApplicationPause(true);
+                    if (RunnerHero.current)
+                    {
+                        RunnerHero.current.hudSystem.StartPauseScreen();
+                    }
+                }
+            }
+            else
+            {
+                Debug.Log("CALL STATE IS : 1");
+                this.OnApplicationPause(true);
+                if (RunnerHero.current)
+                {
+                    RunnerHero.current.hudSystem.StartPauseScreen();
+                }
+            }
+        }
+    }
+
+    public int CheckCallStatus()
+    {
+        return this.jc.CallStatic<int>("getCallStatus", new object[0]);
+    }
+}

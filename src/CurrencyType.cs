@@ -1,0 +1,7 @@
+public enum CurrencyType
+{
+    Ruby,
+    Sakura,
+    Keys,
+    IAP
+}

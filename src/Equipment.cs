@@ -1,0 +1,6 @@
+public enum Equipment
+{
+    Sword,
+    Scarf,
+    Shuriken
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PostTwitterButton : MonoBehaviour
+{
+    public SysTwitter twitterSystem;
+    public PostTwitterButton()
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class RunnerEnemy : MonoBehaviour
+{
+    public RunnerEnemy()
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ScarfSystem : MonoBehaviour
+{
+    public ScarfSystem()
+    {
+    }
+}

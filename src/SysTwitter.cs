@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SysTwitter : MonoBehaviour
+{
+    public static bool IsSending;
+    public Text alertText;
+    public SysTwitter()
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class WeaponSet : MonoBehaviour
+{
+    public GameObject weaponLeft;
+    public GameObject weaponRight;
+    public WeaponSet()
+    {
+    }
+}

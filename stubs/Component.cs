@@ -44,12 +44,16 @@ public class Component : Object
     internal void Wake(bool waking)
     {
         MonoBehaviour behaviour = this as MonoBehaviour;
-        if (behaviour != null && waking && !this.awoken)
+        if (behaviour == null)
+        {
+            return;
+        }
+        if (waking && !this.awoken)
         {
             this.awoken = true;
             this.Call("Awake", null);
         }
-        if (behaviour != null && behaviour.enabled)
+        if (behaviour.enabled)
         {
             this.Call(waking ? "OnEnable" : "OnDisable", null);
         }

@@ -5,6 +5,7 @@ public class CallStateManager : MonoBehaviour
 {
     public static CallStateManager manager;
     private bool IsMute;
+    private bool IsPaused;
     private AndroidJavaObject jc;
     private static Dictionary<string, int> ci;
     /// <summary>
@@ -18,15 +19,19 @@ public class CallStateManager : MonoBehaviour
 
     private void OnApplicationPause(bool pauseStatus)
     {
-        this.IsMute = AudioListener.pause;
         if (pauseStatus)
         {
-            this.IsMute = AudioListener.pause;
+            if (!this.IsPaused)
+            {
+                this.IsMute = AudioListener.pause;
+            }
+            AudioListener.pause = true;
         }
-        else
+        else if (this.IsPaused)
         {
             AudioListener.pause = this.IsMute;
         }
+        this.IsPaused = pauseStatus;
     }
 
     private void Start()

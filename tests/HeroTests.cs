@@ -115,11 +115,14 @@ public class HeroTests : SceneTest
         CallStatusBridge.SetCallState("2");
         Assert.True(this.scene.hero.hudSystem.pauseScreen.activeSelf);
         Assert.Equal(0f, Time.timeScale);
+        Assert.True(AudioListener.pause);
         Assert.Equal(2, this.scene.callState.CheckCallStatus());
         this.scene.hero.hudSystem.pauseScreen.SetActive(false);
         RunnerHero.current = null;
         CallStatusBridge.SetCallState("1");
         Assert.False(this.scene.hero.hudSystem.pauseScreen.activeSelf);
+        CallStatusBridge.SetCallState("0");
+        Assert.False(AudioListener.pause);
     }
 
     [Fact]

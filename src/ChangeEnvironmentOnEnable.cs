@@ -28,7 +28,6 @@ public class ChangeEnvironmentOnEnable : MonoBehaviour
         }
         // A lerp factor of deltaTime × 10 closes about a sixth of the remaining gap per frame at
         // 60 fps. At frame times of 0.1 s or more, the clamp snaps straight to the target.
-        RenderSettings.fogColor = Color.Lerp(RenderSettings.fogColor, this.fogColor, Time.deltaTime * 10f);
         if (this.skyBox != null)
         {
             RenderSettings.skybox = this.skyBox;

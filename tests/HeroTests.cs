@@ -144,12 +144,14 @@ public class HeroTests : SceneTest
         ChangeEnvironmentOnEnable environment = this.scene.Add<ChangeEnvironmentOnEnable>("Night", this.scene.root);
         environment.fogEndDistance = 200f;
         environment.fogStartDistance = -99f;
+        environment.fogChange = false;
         RenderSettings.fogEndDistance = 100f;
         RenderSettings.fogStartDistance = 7f;
         this.scene.Start();
         this.scene.Frame(0.05f);
         Assert.Equal(150f, RenderSettings.fogEndDistance, 3);
         Assert.Equal(7f, RenderSettings.fogStartDistance);
+        Assert.Equal(0f, RenderSettings.fogColor.r);
     }
 
     [Fact]

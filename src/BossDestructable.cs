@@ -15,11 +15,9 @@ public class BossDestructable : MonoBehaviour
     private void OnEnable()
     {
         base.renderer.enabled = true;
-        MeshRenderer[] array = this.otherToDestroy;
-        for (int i = 0; i < array.Length; i++)
+        foreach (MeshRenderer meshRenderer in this.otherToDestroy)
         {
-            MeshRenderer obj = array[i];
-            obj.enabled = true;
+            meshRenderer.enabled = true;
         }
         this.destroyParticle.SetActive(false);
         this.destroyed = false;
@@ -55,11 +53,9 @@ public class BossDestructable : MonoBehaviour
         {
             this.destroyed = true;
             base.renderer.enabled = false;
-            MeshRenderer[] array = this.otherToDestroy;
-            for (int i = 0; i < array.Length; i++)
+            foreach (MeshRenderer meshRenderer in this.otherToDestroy)
             {
-                MeshRenderer obj = array[i];
-                obj.enabled = false;
+                meshRenderer.enabled = false;
             }
             this.destroyParticle.SetActive(true);
         }

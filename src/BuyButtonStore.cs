@@ -103,10 +103,9 @@ public class BuyButtonStore : MonoBehaviour
             {
                 // The alert depends on the currency. Other currency types get only the error
                 // sound.
-                CurrencyType currencyType = this.currencyType;
-                if (currencyType != CurrencyType.Ruby)
+                if (this.currencyType != CurrencyType.Ruby)
                 {
-                    if (currencyType == CurrencyType.Sakura)
+                    if (this.currencyType == CurrencyType.Sakura)
                     {
                         this.alertSakura.SetActive(true);
                     }

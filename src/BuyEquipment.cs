@@ -32,12 +32,11 @@ public class BuyEquipment : MonoBehaviour
         }
         UISoundLibrary.PlayOkay();
         this.equipped = true;
-        Equipment equipment = this.equipType;
-        if (equipment != Equipment.Sword)
+        if (this.equipType != Equipment.Sword)
         {
-            if (equipment != Equipment.Scarf)
+            if (this.equipType != Equipment.Scarf)
             {
-                if (equipment == Equipment.Shuriken)
+                if (this.equipType == Equipment.Shuriken)
                 {
                     RunnerHero.selectedShurikenSelect = this.equipId;
                 }
@@ -61,17 +60,16 @@ public class BuyEquipment : MonoBehaviour
 
     private int GetCurrentId()
     {
-        Equipment equipment = this.equipType;
-        if (equipment == Equipment.Sword)
+        if (this.equipType == Equipment.Sword)
         {
             return RunnerHero.selectedWeaponSelect;
         }
-        if (equipment == Equipment.Scarf)
+        if (this.equipType == Equipment.Scarf)
         {
             return RunnerHero.selectedScarfSelect;
         }
         // Unlisted types return -1, which never matches a non-negative equipId.
-        if (equipment != Equipment.Shuriken)
+        if (this.equipType != Equipment.Shuriken)
         {
             return -1;
         }

@@ -19,12 +19,11 @@ public class BuyIAP : BuyItem
     /// </summary>
     public override void Buy()
     {
-        CurrencyType currencyType = this.currencyType;
-        if (currencyType != CurrencyType.Ruby)
+        if (this.currencyType != CurrencyType.Ruby)
         {
-            if (currencyType != CurrencyType.Sakura)
+            if (this.currencyType != CurrencyType.Sakura)
             {
-                if (currencyType == CurrencyType.Keys)
+                if (this.currencyType == CurrencyType.Keys)
                 {
                     ScoreTable.ForceAddKeys(this.reward);
                 }

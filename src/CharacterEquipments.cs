@@ -112,8 +112,7 @@ public class CharacterEquipments : MonoBehaviour
         }
         // A new copy of the weapon set is instantiated on every Init, and only its left and right
         // weapons are attached to the hands.
-        GameObject gameObject = UnityEngine.Object.Instantiate(this.weaponSets[num].gameObject) as GameObject;
-        this.weaponSet = gameObject.GetComponent<WeaponSet>();
+        this.weaponSet = (UnityEngine.Object.Instantiate(this.weaponSets[num].gameObject) as GameObject).GetComponent<WeaponSet>();
         CharacterEquipments.EquipToPlayer(this.weaponSet.weaponLeft, costume.leftHand);
         CharacterEquipments.EquipToPlayer(this.weaponSet.weaponRight, costume.rightHand);
         CharacterEquipments.EquipToPlayer(this.dashParticle, costume.rightHand);

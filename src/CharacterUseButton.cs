@@ -22,9 +22,8 @@ public class CharacterUseButton : MonoBehaviour, IPointerClickHandler, IEventSys
     public void OnPointerClick(PointerEventData eventData)
     {
         // Moves the panel to y = index × 150, so index 2 gives 300. x and z are kept.
-        float num = (float)(this.index * 150);
         Vector3 localPosition = this.panel.localPosition;
-        localPosition.y = num;
+        localPosition.y = this.index * 150;
         this.panel.localPosition = localPosition;
     }
 

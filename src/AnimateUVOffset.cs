@@ -12,8 +12,8 @@ public class AnimateUVOffset : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        Vector2 vector = this.renderer.materials[0].GetTextureOffset("_MainTex");
-        vector += this.offsetSpeed * Time.deltaTime;
-        this.renderer.materials[0].SetTextureOffset("_MainTex", vector);
+        Vector2 offset = this.renderer.materials[0].GetTextureOffset("_MainTex");
+        offset += this.offsetSpeed * Time.deltaTime;
+        this.renderer.materials[0].SetTextureOffset("_MainTex", offset);
     }
 }

@@ -19,9 +19,9 @@ public class BlurTestScript : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.D))
         {
-            Vector3 localScale3 = base.transform.localScale;
-            localScale3.x = -Mathf.Abs(localScale3.x);
-            base.transform.localScale = localScale3;
+            Vector3 localScale = base.transform.localScale;
+            localScale.x = -Mathf.Abs(localScale.x);
+            base.transform.localScale = localScale;
             base.animation.Play();
         }
         base.transform.rotation = Camera.allCameras[0].transform.rotation;

@@ -31,9 +31,9 @@ public class BossDestructable : MonoBehaviour
     private Vector3 GetBossInversePosition()
     {
         // z is negated, so positive z lies behind the boss.
-        Vector3 vector = RunnerEnemyBoss.current.transform.InverseTransformPoint(base.transform.position);
-        vector.z *= -1f;
-        return vector;
+        Vector3 position = RunnerEnemyBoss.current.transform.InverseTransformPoint(base.transform.position);
+        position.z *= -1f;
+        return position;
     }
 
     private void Update()

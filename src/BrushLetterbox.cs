@@ -21,8 +21,8 @@ public class BrushLetterbox : MonoBehaviour
     private void Update()
     {
         // Alpha falls linearly from 1 to 0.5 over that time, reaching 0.75 halfway.
-        float num = (this.realtimeEnd - Time.realtimeSinceStartup) * this.divider;
-        this.renderer.material.SetFloat("_Alpha", num + 0.5f);
+        float remaining = (this.realtimeEnd - Time.realtimeSinceStartup) * this.divider;
+        this.renderer.material.SetFloat("_Alpha", remaining + 0.5f);
         if (Time.realtimeSinceStartup >= this.realtimeEnd)
         {
             base.gameObject.SetActive(false);

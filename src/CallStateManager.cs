@@ -6,7 +6,7 @@ public class CallStateManager : MonoBehaviour
     public static CallStateManager manager;
     private bool IsMute;
     private bool IsPaused;
-    private AndroidJavaObject jc;
+    private AndroidJavaObject bridge;
     private static Dictionary<string, int> ci;
     /// <summary>
     /// Sets the static instance in the constructor, before Awake runs. The last instance
@@ -38,10 +38,10 @@ public class CallStateManager : MonoBehaviour
     {
         // Attaches this thread to the JVM before any Java call is made.
         AndroidJNI.AttachCurrentThread();
-        this.jc = new AndroidJavaClass("com.melvifen.ninjaproject.CallStatusBridge");
+        this.bridge = new AndroidJavaClass("com.melvifen.ninjaproject.CallStatusBridge");
         // The Java side receives this object's name and the callback method name, so renaming
         // either one stops the callbacks.
-        this.jc.CallStatic("setCallBack", new object[]
+        this.bridge.CallStatic("setCallBack", new object[]
         {
             base.gameObject.name, 
             "OnCallStateChange"
@@ -90,6 +90,6 @@ public class CallStateManager : MonoBehaviour
 
     public int CheckCallStatus()
     {
-        return this.jc.CallStatic<int>("getCallStatus", new object[0]);
+        return this.bridge.CallStatic<int>("getCallStatus", new object[0]);
     }
 }

@@ -104,15 +104,15 @@ public class CharacterEquipments : MonoBehaviour
         CharacterEquipments.EquipToPlayer(this.deathParticle, costume.characterUpperBody);
         CharacterEquipments.EquipToPlayer(this.quickParticle, costume.characterUpperBody);
         CharacterEquipments.EquipToPlayer(RunnerHero.current.finishStarParticle.gameObject, costume.characterUpperBody);
-        int num = this.forceWeaponSelect;
+        int weaponIndex = this.forceWeaponSelect;
         // Only an index past the end is clamped, to the last set.
-        if (num >= this.weaponSets.Length)
+        if (weaponIndex >= this.weaponSets.Length)
         {
-            num = this.weaponSets.Length - 1;
+            weaponIndex = this.weaponSets.Length - 1;
         }
         // A new copy of the weapon set is instantiated on every Init, and only its left and right
         // weapons are attached to the hands.
-        this.weaponSet = (UnityEngine.Object.Instantiate(this.weaponSets[num].gameObject) as GameObject).GetComponent<WeaponSet>();
+        this.weaponSet = (UnityEngine.Object.Instantiate(this.weaponSets[weaponIndex].gameObject) as GameObject).GetComponent<WeaponSet>();
         CharacterEquipments.EquipToPlayer(this.weaponSet.weaponLeft, costume.leftHand);
         CharacterEquipments.EquipToPlayer(this.weaponSet.weaponRight, costume.rightHand);
         CharacterEquipments.EquipToPlayer(this.dashParticle, costume.rightHand);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class CallStateManager : MonoBehaviour
 {
@@ -7,7 +6,6 @@ public class CallStateManager : MonoBehaviour
     private bool IsMute;
     private bool IsPaused;
     private AndroidJavaObject bridge;
-    private static Dictionary<string, int> ci;
     /// <summary>
     /// Sets the static instance in the constructor, before Awake runs. The last instance
     /// constructed wins.
@@ -56,9 +54,9 @@ public class CallStateManager : MonoBehaviour
     {
         if (state != null)
         {
-            if (!(state == "1"))
+            if (state != "1")
             {
-                if (!(state == "2"))
+                if (state != "2")
                 {
                     if (state == "0")
                     {

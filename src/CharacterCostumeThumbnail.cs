@@ -15,7 +15,7 @@ public class CharacterCostumeThumbnail : MonoBehaviour
         {
             if (TitleScreen.current.currentCharacterId == i)
             {
-                this.radio[i].transform.localScale = Vector3.Lerp(this.radio[i].transform.localScale, new Vector3(1f, 1f, 1f), Time.deltaTime * 10f);
+                this.radio[i].transform.localScale = Vector3.Lerp(this.radio[i].transform.localScale, Vector3.one, Time.deltaTime * 10f);
                 this.radio[i].color = Color.Lerp(this.radio[i].color, new Color(255f, 255f, 255f, 1f), Time.deltaTime * 10f);
             }
             else
